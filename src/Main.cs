@@ -180,9 +180,9 @@ namespace XMLApp
             // empty entries simply fail to match.
             foreach (string s in namespaces.Split(Environment.NewLine.ToCharArray()))
             {
-                // The prefix may be empty, and the namespace part is greedy, so it runs to the
-                // last quote on the line.
-                Regex r = new Regex(@"\bxmlns:(?'prefix'[A-Za-z0-9]*)=""(?'namespace'.*)""");
+                // The prefix may be empty, and the namespace part stops at its closing quote, so
+                // several declarations on one line each bind their own prefix.
+                Regex r = new Regex(@"\bxmlns:(?'prefix'[A-Za-z0-9]*)=""(?'namespace'[^""]*)""");
                 MatchCollection ms = r.Matches(s);
 
                 foreach (Match m in ms)
@@ -326,10 +326,13 @@ namespace XMLApp
 
         /// <summary>
         /// Reload discards unsaved edits and returns the bound settings to their last saved values.
+        /// ReadValue then shows those values in the bound fields.
         /// </summary>
         private void LoadAll_Click(object sender, EventArgs e)
         {
             XMLApp.Properties.Settings.Default.Reload();
+            foreach (Binding b in BindingContext[XMLApp.Properties.Settings.Default].Bindings)
+                b.ReadValue();
 
             setStatus("Original values loaded...");
         }
