@@ -134,9 +134,9 @@ namespace XMLApp
                 s += string.Format("\r\n");
 
 
-                // Match positions refer to the text from getInput. When the input comes from a
-                // file, they are applied to the input box all the same.
-                if (chkHighlight.Checked)
+                // Match positions refer to the text from getInput, so they are marked in the input
+                // box only when that text came from the box and not from a file.
+                if (chkHighlight.Checked && !chkUseFile.Checked)
                 {
                     highLightInputText(m.Index, m.Length);
                 }
@@ -669,8 +669,8 @@ namespace XMLApp
 
         /// <summary>
         /// Encodes the input with the named encoding and decodes it back. Each position that does
-        /// not survive the round trip is listed and highlighted. For example, "€" under ISO-8859-1
-        /// does not come back unchanged.
+        /// not survive the round trip is listed, and highlighted when the input comes from the
+        /// box. For example, "€" under ISO-8859-1 does not come back unchanged.
         /// </summary>
         private void cmdEncodeTest_Click(object sender, EventArgs e)
         {
@@ -702,7 +702,8 @@ namespace XMLApp
                         , s[i].ToString()
                         , Convert.ToInt32(s[i]).ToString()
                         , Convert.ToInt32(s[i]).ToString("X"));
-                    highLightInputText(i, 1);
+                    if (!chkUseFile.Checked)
+                        highLightInputText(i, 1);
                 }
 
                 SetResult(ok?"Encoding ok":"Encoding not ok in position(s):\r\n" + ss);
@@ -786,7 +787,7 @@ namespace XMLApp
         {
             try
             {
-                Clipboard.SetText(txtResult.Text.Replace("\n", "\r\n"));
+                Clipboard.SetText(txtResult.Text.Replace("\r\n", "\n").Replace("\n", "\r\n"));
                 setStatus("Copied...");
             }
             catch (Exception ex)

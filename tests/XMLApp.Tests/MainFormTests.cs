@@ -54,9 +54,12 @@ namespace XMLApp.Tests
                 d.Set("txtInput", "zzz");
                 d.Set("txtInputFile", file);
                 d.Check("chkUseFile", true);
+                d.Check("chkHighlight", true);
                 d.Set("txtregExExpression", "b");
                 d.Click("executeRegEx");
                 Assert.Equal("'b' pos: 1, length: 1. \r\n", d.Result);
+                // The file's match positions are not marked in the box, which holds other text.
+                Assert.NotEqual(Color.Yellow, d.Get<RichTextBox>("txtInput").SelectionBackColor);
 
                 d.Click("cmdLoadInput");
                 Assert.Equal("abc", d.Get<RichTextBox>("txtInput").Text);
@@ -174,6 +177,10 @@ namespace XMLApp.Tests
                 d.Click("cmdToInput");
                 Assert.Equal("r1\nr2", d.Get<RichTextBox>("txtInput").Text);
 
+                d.Click("button1");
+                Assert.Equal("r1\r\nr2", Clipboard.GetText());
+
+                d.Set("txtResult", "r1\r\nr2");
                 d.Click("button1");
                 Assert.Equal("r1\r\nr2", Clipboard.GetText());
             }

@@ -23,6 +23,14 @@ namespace XMLApp.Tests
                 d.Click("cmdEncodeTest");
                 Assert.Equal("Encoding ok", d.Result);
 
+                string file = Path.GetTempFileName();
+                File.WriteAllText(file, "a\u20ac");
+                d.Set("txtInputFile", file);
+                d.Check("chkUseFile", true);
+                d.Click("cmdEncodeTest");
+                Assert.Equal("Encoding not ok in position(s):\r\n1, (char: \u20ac value: 8364 hex: 20AC)\r\n", d.Result);
+                Assert.NotEqual(Color.Yellow, d.Get<RichTextBox>("txtInput").SelectionBackColor);
+
                 d.Set("txtEncodingEncoding", "no-such-encoding");
                 d.Click("cmdEncodeTest");
                 Assert.Contains("no-such-encoding", d.Status);
