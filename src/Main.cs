@@ -120,7 +120,6 @@ namespace XMLApp
 
                 s += string.Format("'{0}' pos: {1}, length: {2}. ", m.Value, m.Index, m.Length);
 
-                int i = m.Groups.Count;
                 // Group 0 is the whole match, which is already shown above, so numbered groups
                 // start at 1.
                 for (int j = 1; j < m.Groups.Count; j++)
@@ -131,7 +130,7 @@ namespace XMLApp
                     s += string.Format("\r\n\tGroup: '{0}'. Value: '{1}' ", name, g.Value);
                 }
 
-                s += string.Format("\r\n");
+                s += "\r\n";
 
 
                 // Match positions refer to the text from getInput, so they are marked in the input
@@ -142,9 +141,6 @@ namespace XMLApp
                 }
             }
 
-            Match m1 = r.Match(getInput());
-
-            int icount = m1.Groups.Count;
             SetResult(s);
             setStatus(string.Format("Found {0} result(s)..", ms.Count));
         }
@@ -354,14 +350,13 @@ namespace XMLApp
 
 
                 bool b = r.IsMatch(txtSingleLineMatch.Text);
-                Match m = r.Match(txtSingleLineMatch.Text);
 
                 string res = r.Match(txtSingleLineMatch.Text).Value;
 
 
                 if (b && res == txtSingleLineMatch.Text)
                 {
-                    setStatus(string.Format("Match!!!"));
+                    setStatus("Match!!!");
                     SetResult("");
 
                 }
@@ -682,9 +677,7 @@ namespace XMLApp
 
                 byte[] b = Encoding.GetEncoding(txtEncodingEncoding.Text).GetBytes(s);
 
-                string s1 = "";
-
-                s1 = Encoding.GetEncoding(txtEncodingEncoding.Text).GetString(b);
+                string s1 = Encoding.GetEncoding(txtEncodingEncoding.Text).GetString(b);
 
 
                 List<int> d = Matches.GetDifferences(s, s1);
